@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.IO ;
+
+public class ReadTxt : MonoBehaviour
+{
+
+    public void OnGUI()
+    {
+        if ( Application.isWebPlayer == false )
+        {
+            
+             {
+                 // The path is relative to the working directory. If File.txt is absent, OpenText
+                 // throws, and this runs on every GUI event.
+                 StreamReader sr = File.OpenText("File.txt" );
+   
+                 string sloop = sr.ReadToEnd() ;
+                 sr.Close();
+                 print ( sloop );
+                 
+                 GUILayout.Space(200);
+                 GUILayout.Label("And create file file.txt in main dirrectory & and wright in there something");
+                 GUILayout.Space(50);GUILayout.Label( sloop );
+             }
+            
+        }
+    }
+}
