@@ -10,12 +10,16 @@ public class ReadTxt : MonoBehaviour
         {
             
              {
-                 // The path is relative to the working directory. If File.txt is absent, OpenText
-                 // throws, and this runs on every GUI event.
-                 StreamReader sr = File.OpenText("File.txt" );
+                 // The path is relative to the working directory. If File.txt is absent, only the hint
+                 // is shown.
+                 string sloop = string.Empty;
+                 if ( File.Exists("File.txt") )
+                 {
+                     StreamReader sr = File.OpenText("File.txt" );
    
-                 string sloop = sr.ReadToEnd() ;
-                 sr.Close();
+                     sloop = sr.ReadToEnd() ;
+                     sr.Close();
+                 }
                  print ( sloop );
                  
                  GUILayout.Space(200);

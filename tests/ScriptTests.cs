@@ -22,12 +22,12 @@ public class ScriptTests
     }
 
     [Fact]
-    public void ReadTxtShowsFileTextAndFailsWithoutFile()
+    public void ReadTxtShowsFileTextAndHintWithoutFile()
     {
         File.WriteAllText("File.txt", "hello");
         Assert.Contains("Label: hello", Frame(new ReadTxt(), ""));
         File.Delete("File.txt");
-        Assert.Contains("FileNotFoundException", Frame(new ReadTxt(), ""));
+        Assert.Contains("1 Label: And create file", Frame(new ReadTxt(), ""));
     }
 
     [Fact]
