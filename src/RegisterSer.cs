@@ -24,7 +24,7 @@ public class RegisterSer : MonoBehaviour
 
          GUI.Box( new Rect( 0,0, Screen.width, 38),"qwwert") ;
          GUI.Label(new Rect(10, 40, 85, 25), "Name:");
-         playerName = GUI.TextField(new Rect(10, 68, 120, 25), (string)playerName);
+         playerName = GUI.TextField(new Rect(10, 68, 120, 25), playerName);
 
         GUILayout.Label("ss");
         GUILayout.Space(15);

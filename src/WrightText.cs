@@ -13,7 +13,7 @@ public class WrightText : MonoBehaviour
     public void   OnGUI()
     {
         GUILayout.Label("Read file to be creating like txt in main dirrectory of project in  Name.dat");
-        texxxt = GUI.TextField(new Rect(10, 50, 500, 25), (string)texxxt);
+        texxxt = GUI.TextField(new Rect(10, 50, 500, 25), texxxt);
         // Deleting and rewriting on every GUI event means Name.dat only ever holds the latest text
         // plus a newline.
         File.Delete("Name.dat");
