@@ -12,19 +12,19 @@ public class ReadTxt : MonoBehaviour
              {
                  // The path is relative to the working directory. If File.txt is absent, only the hint
                  // is shown.
-                 string sloop = string.Empty;
+                 string fileText = string.Empty;
                  if ( File.Exists("File.txt") )
                  {
                      StreamReader sr = File.OpenText("File.txt" );
    
-                     sloop = sr.ReadToEnd() ;
+                     fileText = sr.ReadToEnd() ;
                      sr.Close();
                  }
-                 print ( sloop );
+                 print ( fileText );
                  
                  GUILayout.Space(200);
                  GUILayout.Label("And create file file.txt in main dirrectory & and wright in there something");
-                 GUILayout.Space(50);GUILayout.Label( sloop );
+                 GUILayout.Space(50);GUILayout.Label( fileText );
              }
             
         }
