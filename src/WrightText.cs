@@ -18,8 +18,7 @@ public class WrightText : MonoBehaviour
         // plus a newline.
         File.Delete("Name.dat");
 
-        FileInfo sd = new FileInfo("Name.dat");
-        StreamWriter sw = sd.CreateText();
+        StreamWriter sw = new FileInfo("Name.dat").CreateText();
         sw.WriteLine( texxxt) ;
         sw.Close();
     }
